@@ -1,0 +1,18 @@
+using UnityEngine;
+
+namespace Fungus {
+    public class PointCounter : MonoBehaviour
+    {
+        /// <summary>
+        /// Static, so every counter in the scene adds to one shared total.
+        /// </summary>
+        protected static int mutalPoints;
+        public bool erase;
+        public void OnMouseDown()
+        {
+            mutalPoints += 1;
+            // Subtracting the value from itself resets the total to zero after the increment.
+            if (erase) mutalPoints -= mutalPoints;
+        }
+    }
+}
