@@ -28,7 +28,7 @@ public class CameraShake : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (able)
+        if (able || state > 1)
         {
             if (state == 1)
             {
@@ -58,7 +58,7 @@ public class CameraShake : MonoBehaviour
         }
     }
     /// <summary>
-    /// Leaves the camera wherever the current step put it, up to 0.05 off.
+    /// Update finishes the cycle it is in, bringing the camera back to where StartShaking found it.
     /// </summary>
     void StopShaking()
     {

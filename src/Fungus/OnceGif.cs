@@ -22,9 +22,7 @@ namespace Fungus
             if (firstTime)
             {
                 ind = (Time.time - time) * framesPerSecond;
-                // The wrap means a frame skipped at a low frame rate lets the animation restart
-                // instead of stopping.
-                ind %= frames.Length;
+                if (ind > frames.Length - 1) ind = frames.Length - 1;
                 if (ind < frames.Length && firstTime && rend != null)
                 {
                     rend.material.mainTexture = frames[(int)ind];

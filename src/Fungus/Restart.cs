@@ -5,11 +5,11 @@ namespace Fungus
     public class Restart : PointCounter
     {
         /// <summary>
-        /// Hides the inherited handler, so clicks here never change the shared count.
+        /// Hides the inherited handler, so a click here adds nothing and starts the shared count over.
         /// </summary>
         void OnMouseDown()
         {
-
+            mutalPoints = 0;
         }
     }
 }
