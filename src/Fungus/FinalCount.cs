@@ -10,7 +10,7 @@ namespace Fungus
         {
             // Fires the ending only when the shared count exactly equals the configured number of
             // differences.
-            if (count_differences == mutalPoints)
+            if (count_differences == mutualPoints)
             {
                 endClick.GetComponent<Clickable2D>().ClickEnabled = true;
                 endClick.GetComponent<Clickable2D>().DoPointerClick();

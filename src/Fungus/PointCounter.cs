@@ -6,13 +6,13 @@ namespace Fungus {
         /// <summary>
         /// Static, so every counter in the scene adds to one shared total.
         /// </summary>
-        protected static int mutalPoints;
+        protected static int mutualPoints;
         public bool erase;
         public void OnMouseDown()
         {
-            mutalPoints += 1;
+            mutualPoints += 1;
             // Subtracting the value from itself resets the total to zero after the increment.
-            if (erase) mutalPoints -= mutalPoints;
+            if (erase) mutualPoints -= mutualPoints;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Fungus
         /// </summary>
         void OnMouseDown()
         {
-            mutalPoints = 0;
+            mutualPoints = 0;
         }
     }
 }
